@@ -1,12 +1,14 @@
 namespace MvcApplicationAdvogados
 {
     using System;
+    using System.ComponentModel.DataAnnotations;
     
     /// <summary>
     /// Nullable socio and spouse fields are only filled for clients who have them.
     /// </summary>
     public class CLIENTES
     {
+        [ScaffoldColumn(false)]
         public int NumInterno { get; set; }
         /// <summary>
         /// NIF and Telefone are required decimals; an unset value saves as 0.

@@ -68,7 +68,7 @@ namespace MvcApplicationAdvogados.Controllers
         {
             if (ModelState.IsValid)
             {
-                db.Entry(clientes).State = System.Data.EntityState.Modified;
+                db.Entry(clientes).State = System.Data.Entity.EntityState.Modified;
                 db.SaveChanges();
                 return RedirectToAction("Index");
             }

@@ -77,7 +77,7 @@ namespace MvcApplicationAdvogados.Controllers
         {
             if (ModelState.IsValid)
             {
-                db.Entry(eventos).State = System.Data.EntityState.Modified;
+                db.Entry(eventos).State = System.Data.Entity.EntityState.Modified;
                 db.SaveChanges();
                 return RedirectToAction("Index");
             }

@@ -74,7 +74,7 @@ namespace MvcApplicationAdvogados.Controllers
         {
             if (ModelState.IsValid)
             {
-                db.Entry(processos).State = System.Data.EntityState.Modified;
+                db.Entry(processos).State = System.Data.Entity.EntityState.Modified;
                 db.SaveChanges();
                 return RedirectToAction("Index");
             }

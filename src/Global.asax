@@ -1,0 +1,1 @@
+<%@ Application Inherits="MvcApplicationAdvogados.MvcApplication" Language="C#" %>

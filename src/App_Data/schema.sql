@@ -1,3 +1,4 @@
+-- Stand-in for the SQL Server database sql418210: its SQLite schema, which ./start loads into App_Data/sql418210.db.
 CREATE TABLE ADVOGADOS (ID integer PRIMARY KEY, Nome nvarchar);
 CREATE TABLE CLIENTES (NumInterno integer PRIMARY KEY, NIF decimal NOT NULL, Nome nvarchar, TipoCliente int,
   Telefone decimal NOT NULL, Email nvarchar, Morada nvarchar, CDP4 decimal, CDP3 decimal, Concelho nvarchar,

@@ -91,6 +91,7 @@ namespace MvcApplicationAdvogados.Controllers
         public ActionResult DeleteConfirmed(int id)
         {            
             ADVOGADOS advogados = db.ADVOGADOS.Find(id);
+            if (advogados == null) return RedirectToAction("Index");
             db.ADVOGADOS.Remove(advogados);
             db.SaveChanges();
             return RedirectToAction("Index");

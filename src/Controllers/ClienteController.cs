@@ -91,6 +91,7 @@ namespace MvcApplicationAdvogados.Controllers
         public ActionResult DeleteConfirmed(int id)
         {            
             CLIENTES clientes = db.CLIENTES.Find(id);
+            if (clientes == null) return RedirectToAction("Index");
             db.CLIENTES.Remove(clientes);
             db.SaveChanges();
             return RedirectToAction("Index");

@@ -64,6 +64,7 @@ namespace MvcApplicationAdvogados.Controllers
         public ActionResult Edit(int id)
         {
             EVENTOS eventos = db.EVENTOS.Find(id);
+            if (eventos == null) return HttpNotFound();
             ViewBag.Advogado = new SelectList(db.ADVOGADOS, "ID", "Nome", eventos.Advogado);
             ViewBag.NumProcesso = new SelectList(db.PROCESSOS, "NumProcesso", "Assunto", eventos.NumProcesso);
             return View(eventos);
@@ -102,6 +103,7 @@ namespace MvcApplicationAdvogados.Controllers
         public ActionResult DeleteConfirmed(int id)
         {            
             EVENTOS eventos = db.EVENTOS.Find(id);
+            if (eventos == null) return RedirectToAction("Index");
             db.EVENTOS.Remove(eventos);
             db.SaveChanges();
             return RedirectToAction("Index");

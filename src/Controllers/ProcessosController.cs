@@ -62,6 +62,7 @@ namespace MvcApplicationAdvogados.Controllers
         public ActionResult Edit(int id)
         {
             PROCESSOS processos = db.PROCESSOS.Find(id);
+            if (processos == null) return HttpNotFound();
             ViewBag.TipoProcesso = new SelectList(db.TIPO_DE_PROCESSO, "Tipo", "Descricao", processos.TipoProcesso);
             return View(processos);
         }
@@ -98,6 +99,7 @@ namespace MvcApplicationAdvogados.Controllers
         public ActionResult DeleteConfirmed(int id)
         {            
             PROCESSOS processos = db.PROCESSOS.Find(id);
+            if (processos == null) return RedirectToAction("Index");
             db.PROCESSOS.Remove(processos);
             db.SaveChanges();
             return RedirectToAction("Index");
